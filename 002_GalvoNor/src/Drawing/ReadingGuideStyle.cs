@@ -1,0 +1,14 @@
+namespace GalvoNor.Drawing
+{
+    /// <summary>
+    /// Specifies the style of a <see cref="ReadingGuide"/>.
+    /// </summary>
+    public enum ReadingGuideStyle
+    {
+        None,
+        HorizontalLines,
+        HorizontalBlinds,
+        VerticalLines,
+        VerticalBlinds
+    }
+}
