@@ -29,8 +29,11 @@ namespace GalvoNor.Drawing
         throw new ArgumentNullException("image");
       }
 
-      // create the non-indexed bitmap with the same dimensions and pixel format as the original
-      Bitmap result = new Bitmap(image.Width, image.Height, image.PixelFormat);
+      // create the non-indexed bitmap with the same dimensions as the original, in its pixel format
+      // unless that is indexed, which Graphics.FromImage refuses
+      PixelFormat format = (image.PixelFormat & PixelFormat.Indexed) == PixelFormat.Indexed
+        ? PixelFormat.Format32bppArgb : image.PixelFormat;
+      Bitmap result = new Bitmap(image.Width, image.Height, format);
 
       // set the bitmap resolution equal to the original image resolution to preserve size.
       result.SetResolution(image.HorizontalResolution, image.VerticalResolution);

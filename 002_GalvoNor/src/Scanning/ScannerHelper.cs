@@ -3,6 +3,7 @@ namespace GalvoNor.Scanning
   using System;
   using System.Collections.ObjectModel;
   using System.Drawing;
+  using System.Linq;
   using GalvoNor.Drawing;
   using GalvoNor.Drawing.Properties;
 
@@ -52,8 +53,9 @@ namespace GalvoNor.Scanning
     /// </param>
     public static void SetResolution(this IScanner scanner, Int32 resolution)
     {
-      Int32 closest = 0;
       ReadOnlyCollection<Int32> resolutions = scanner.GetSupportedResolutions(scanner.PaperSource);
+      // The search starts from a supported value, so only an offered resolution can be chosen.
+      Int32 closest = resolutions.FirstOrDefault();
 
       foreach (Int32 res in resolutions)
       {

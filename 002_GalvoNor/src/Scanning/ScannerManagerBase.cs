@@ -64,6 +64,10 @@ namespace GalvoNor.Scanning
           CurrentScanner.Dispose();
           // Clearing the reference makes a second Dispose call skip the scanner.
           CurrentScanner = null;
+          if (this.ScannerDestroyed != null)
+          {
+            this.ScannerDestroyed(this, EventArgs.Empty);
+          }
         }
       }
     }
@@ -107,6 +111,10 @@ namespace GalvoNor.Scanning
           // exist at once. If creation throws, CurrentScanner stays null.
           CurrentScanner.Dispose();
           CurrentScanner = null;
+          if (this.ScannerDestroyed != null)
+          {
+            this.ScannerDestroyed(this, EventArgs.Empty);
+          }
         }
 
         // create a new driver
