@@ -127,9 +127,7 @@ namespace GalvoNor.Drawing {
 				return new Size(250, 353);
 				
 			case PaperSize.Letter:
-				// Letter is 280 mm tall here but Ledger and Tabloid use 279, so 216 by 279 mm maps
-				// to Manual.
-				return new Size(216, 280);
+				return new Size(216, 279);
 			case PaperSize.Legal:
 				return new Size(216, 356);
 			case PaperSize.Ledger:
