@@ -37,11 +37,14 @@ namespace GalvoNor.Drawing
                 throw new ArgumentNullException("scrollBar");
             }
 
+            // The page step is kept here, because the LargeChange getter is capped by the old
+            // range until Minimum and Maximum are set.
+            int largeChange;
             // An empty range leaves nothing to scroll, so the bar is disabled and LargeChange
             // drops to 1 so the clamp in SetBoundedValue still yields min.
             if (min == max)
             {
-                scrollBar.LargeChange = 1;
+                largeChange = 1;
                 scrollBar.Enabled = false;
             }
             else
@@ -50,21 +53,22 @@ namespace GalvoNor.Drawing
                 {
                     // A page step is a tenth of the bar's own length, e.g. a 400-pixel-wide bar
                     // pages by 40.
-                    scrollBar.LargeChange = scrollBar.Width / 10;
+                    largeChange = scrollBar.Width / 10;
                 }
                 else
                 {
-                    scrollBar.LargeChange = scrollBar.Height / 10;
+                    largeChange = scrollBar.Height / 10;
                 }
                 scrollBar.Enabled = true;
             }
+            scrollBar.LargeChange = largeChange;
             // SmallChange is half a page; with LargeChange 1 this is 0 by integer division.
-            scrollBar.SmallChange = scrollBar.LargeChange / 2;
+            scrollBar.SmallChange = largeChange / 2;
             scrollBar.Minimum = min;
             // WinForms never lets the user drag past Maximum - LargeChange + 1, so Maximum is
             // padded to make max reachable. With max 500 and LargeChange 40, Maximum is 539 and
             // the top reachable value is 500.
-            scrollBar.Maximum = max + scrollBar.LargeChange - 1;
+            scrollBar.Maximum = max + largeChange - 1;
         }
 
         /// <summary>
