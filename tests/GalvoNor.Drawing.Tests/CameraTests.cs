@@ -39,7 +39,7 @@ namespace GalvoNor.Drawing.Tests
         private void ShowFrame(Bitmap frame)
         {
             camera.IsShown = true;
-            camera.Capture(frame, 1);
+            camera.Feed(frame, 1);
             Application.DoEvents();
         }
 
@@ -85,7 +85,7 @@ namespace GalvoNor.Drawing.Tests
                 Assert.Equal(Color.Blue.ToArgb(), surface[90, 50].ToArgb());
             }
 
-            camera.Capture(TestCamera.MakeFrame(200, 100, Color.Lime, Color.Lime), 1);
+            camera.Feed(TestCamera.MakeFrame(200, 100, Color.Lime, Color.Lime), 1);
             Application.DoEvents();
             using (var surface = Draw())
             {
@@ -137,14 +137,14 @@ namespace GalvoNor.Drawing.Tests
         public void MotionIsPostedWhileShownWithItsInvalidateFlag()
         {
             var frame = TestCamera.MakeFrame(200, 100, Color.Red, Color.Blue);
-            camera.Capture(frame, 1);
+            camera.Feed(frame, 1);
             Application.DoEvents();
             Assert.Empty(notices);
             Assert.Equal(0, camera.LiveBitmapsMade);
 
             camera.IsShown = true;
-            camera.Capture(frame, 0.5f);
-            camera.Capture(frame, 0);
+            camera.Feed(frame, 0.5f);
+            camera.Feed(frame, 0);
             Application.DoEvents();
             Assert.Equal(new[] { 0.5f, 0f }, notices.ConvertAll(n => n.Motion));
             Assert.True(notices[0].Invalidate);
@@ -152,8 +152,8 @@ namespace GalvoNor.Drawing.Tests
 
             Thread.Sleep(600);
             notices.Clear();
-            camera.Capture(frame, 0.05f);
-            camera.Capture(frame, 0.1f);
+            camera.Feed(frame, 0.05f);
+            camera.Feed(frame, 0.1f);
             Application.DoEvents();
             Assert.False(notices[0].Invalidate, "below the threshold, after the redraw span");
             Assert.True(notices[1].Invalidate, "at the threshold");
@@ -174,7 +174,7 @@ namespace GalvoNor.Drawing.Tests
                 change();
                 for (int i = 0; i < 4; i++)
                 {
-                    camera.Capture(frame, 0.05f);
+                    camera.Feed(frame, 0.05f);
                     Application.DoEvents();
                 }
                 Assert.Equal(new[] { true, true, true, false }, notices.ConvertAll(n => n.Invalidate));
@@ -188,9 +188,9 @@ namespace GalvoNor.Drawing.Tests
             camera.IsShown = true;
             for (int i = 0; i < 5; i++)
             {
-                camera.Capture(frame, 0);
+                camera.Feed(frame, 0);
             }
-            camera.Capture(frame, 0.01f);
+            camera.Feed(frame, 0.01f);
             Application.DoEvents();
             Assert.Equal(new[] { 0f, 0f, 0f, 0.01f }, notices.ConvertAll(n => n.Motion));
         }

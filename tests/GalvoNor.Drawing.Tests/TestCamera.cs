@@ -42,7 +42,7 @@ namespace GalvoNor.Drawing.Tests
         /// <summary>
         /// Hands in a frame with its motion, as a capture thread does.
         /// </summary>
-        public void Capture(Bitmap frame, float motion)
+        public void Feed(Bitmap frame, float motion)
         {
             Frame = frame;
             HandleFrameMotion(motion);
