@@ -36,13 +36,16 @@ namespace GalvoNor.Drawing
                 if (newBitmap != IntPtr.Zero)
                 {
                     // selects bitmap into memory device context
-                    UnsafeNativeMethods.SelectObject(memDC, newBitmap);
+                    oldBitmap = UnsafeNativeMethods.SelectObject(memDC, newBitmap);
 
                     // copies screen compatible bitmap to our new bitmap
                     UnsafeNativeMethods.BitBlt(memDC, 0, 0,
                         src.Width, src.Height, // size to bitblt
                         hDC, src.X, src.Y, // source to bitblt
                         RasterOperation.SRCCOPY);
+
+                    // selects the old bitmap back, since a bitmap held by a DC cannot be deleted
+                    UnsafeNativeMethods.SelectObject(memDC, oldBitmap);
 
                     // creates Bitmap from bitmap handle
                     Bitmap bmp = Image.FromHbitmap(newBitmap);
@@ -149,14 +152,15 @@ namespace GalvoNor.Drawing
             Graphics g, string text, PointF p, Font font)
         {
             // GDI TextOut draws through the HDC, which is how mirrored output that GDI+ DrawString
-            // does not give is produced.
+            // does not give is produced. The point is transformed first, because the Graphics
+            // cannot be used while its HDC is out.
+            Point point = Transform(g, p);
             IntPtr memDC = g.GetHdc();
             IntPtr fontHandle = UnsafeNativeMethods.SelectObject(
                 memDC, font.ToHfont());
 
             try
             {
-                Point point = Transform(g, p);
                 TextOut(memDC, point, text);
             }
             finally
