@@ -27,6 +27,11 @@ namespace Viewfinder
             ClientSize = new Size(800, 600);
             KeyPreview = true;
             Controls.Add(canvas);
+            // libgdiplus drops a double-buffered paint that a 1:1 SourceCopy draw fills.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                canvas.SetDoubleBuffered(false);
+            }
 
             args = new GraphicsArgs(combo);
             camera = new FileCamera(canvas, combo, folder);
@@ -54,11 +59,9 @@ namespace Viewfinder
                 canvas.ScrollBounds = Rectangle.Round(camera.ScrollBounds);
                 canvas.ScrollPosition = Point.Round(camera.ScrollLocation);
             };
-            canvas.Scroll += (s, e) =>
-            {
-                camera.SetLocation(new PointF(canvas.HScrollValue, canvas.VScrollValue));
-                canvas.Invalidate();
-            };
+            // A wheel pan moves the scroll bars without raising Scroll.
+            canvas.Scroll += OnCanvasScroll;
+            canvas.MouseWheel += OnCanvasScroll;
             KeyDown += OnKeyDown;
 
             camera.SetViewportSize(canvas.ClientSize, ScrollBarWidth);
@@ -69,6 +72,12 @@ namespace Viewfinder
         private int ScrollBarWidth
         {
             get { return camera.DrawMode == CameraImageDrawMode.VirtualXY ? canvas.ScrollBarWidth : 0; }
+        }
+
+        private void OnCanvasScroll(object sender, EventArgs e)
+        {
+            camera.SetLocation(new PointF(canvas.HScrollValue, canvas.VScrollValue));
+            canvas.Invalidate();
         }
 
         private void OnMouseWheelZoom(object sender, MouseEventArgs e)
