@@ -123,7 +123,9 @@ namespace GalvoNor.Drawing.Tests
             Assert.Equal(RotationType.Rotation90, Rotation.GetRotationType(-1.0));
             Assert.Equal(RotationType.Rotation180, Rotation.GetRotationType(3.0));
             Assert.Equal(RotationType.Rotation180, Rotation.GetRotationType(-3.0));
-            Assert.Equal(RotationType.None, Rotation.GetRotationType(Math.PI + 0.1));
+            Assert.Equal(RotationType.Rotation180, Rotation.GetRotationType(Math.PI + 0.1));
+            Assert.Equal(RotationType.Rotation180, Rotation.GetRotationType(Math.PI));
+            Assert.Equal(RotationType.Rotation90, Rotation.GetRotationType(Math.PI * 1.5));
 
             Assert.Equal(RotationType.Rotation270, Rotation.Reverse(RotationType.Rotation90));
             Assert.Equal(RotationType.Rotation90, Rotation.Reverse(RotationType.Rotation270));
@@ -145,18 +147,36 @@ namespace GalvoNor.Drawing.Tests
         }
 
         [Fact]
-        public void CombineAddsRotationsAndCancelsFlips()
+        public void CombineTurnsAsBothRotateFlipsInTurn()
         {
-            Assert.Equal(RotateFlipType.RotateNoneFlipNone,
-                Rotation.Combine(RotateFlipType.Rotate90FlipNone, RotateFlipType.Rotate270FlipNone));
-            Assert.Equal(RotateFlipType.Rotate270FlipNone,
-                Rotation.Combine(RotateFlipType.Rotate180FlipNone, RotateFlipType.Rotate90FlipNone));
-            Assert.Equal(RotateFlipType.RotateNoneFlipNone,
-                Rotation.Combine(RotateFlipType.RotateNoneFlipX, RotateFlipType.RotateNoneFlipX));
-            Assert.Equal(RotateFlipType.Rotate270FlipX,
-                Rotation.Combine(RotateFlipType.Rotate90FlipX, RotateFlipType.Rotate180FlipNone));
-            Assert.Equal(RotateFlipType.Rotate90FlipNone,
-                Rotation.Combine(RotateFlipType.Rotate270FlipX, RotateFlipType.Rotate180FlipX));
+            // Combine(a, b) turns a picture as a.RotateFlip followed by b.RotateFlip does.
+            var types = new[] { RotateFlipType.RotateNoneFlipNone, RotateFlipType.Rotate90FlipNone, RotateFlipType.Rotate180FlipNone, RotateFlipType.Rotate270FlipNone,
+                RotateFlipType.RotateNoneFlipX, RotateFlipType.Rotate90FlipX, RotateFlipType.Rotate180FlipX, RotateFlipType.Rotate270FlipX };
+            foreach (var first in types)
+            {
+                foreach (var second in types)
+                {
+                    using (var inTurn = new Bitmap(3, 2))
+                    {
+                        for (int i = 0; i < 6; i++)
+                        {
+                            inTurn.SetPixel(i % 3, i / 3, Color.FromArgb(255, i * 40, 0, 0));
+                        }
+                        var combined = (Bitmap)inTurn.Clone();
+                        inTurn.RotateFlip(first);
+                        inTurn.RotateFlip(second);
+                        combined.RotateFlip(Rotation.Combine(first, second));
+                        Assert.Equal(inTurn.Size, combined.Size);
+                        for (int i = 0; i < 6; i++)
+                        {
+                            int x = i % inTurn.Width, y = i / inTurn.Width;
+                            Assert.True(inTurn.GetPixel(x, y) == combined.GetPixel(x, y), first + " then " + second);
+                        }
+                        combined.Dispose();
+                    }
+                }
+            }
+
             Assert.Throws<InvalidEnumArgumentException>(() => Rotation.Combine((RotateFlipType)8, RotateFlipType.RotateNoneFlipNone));
             Assert.Throws<InvalidEnumArgumentException>(() => Rotation.Combine(RotateFlipType.Rotate90FlipX, (RotateFlipType)8));
         }

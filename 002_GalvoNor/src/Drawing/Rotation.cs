@@ -15,11 +15,10 @@ namespace GalvoNor.Drawing
         /// </summary>
         public static RotationType GetRotationType(double rotation)
         {
-            // The remainder keeps the sign of the angle, so the value lies strictly between -PI
-            // and PI, and angles that differ by PI give the same type. For example, 1.0 rad lies
-            // between 0.25 PI (about 0.785) and 0.75 PI (about 2.356), so it gives Rotation270;
-            // -1.0 rad gives Rotation90.
-            rotation %= Math.PI;
+            // The remainder of a full turn lies between -PI and PI, so angles that differ by a full
+            // turn give the same type. For example, 1.0 rad lies between 0.25 PI (about 0.785) and
+            // 0.75 PI (about 2.356), so it gives Rotation270; -1.0 rad and 1.5 PI give Rotation90.
+            rotation = Math.IEEERemainder(rotation, 2 * Math.PI);
 
             // Positive angles map to Rotation270 and negative angles to Rotation90. Both ends of
             // the range map to Rotation180.
@@ -95,9 +94,10 @@ namespace GalvoNor.Drawing
         public static RotateFlipType Combine(
             RotateFlipType type1, RotateFlipType type2)
         {
-            // Applies type1 and then type2. Rotations add modulo 360 and two FlipX cancel out. For
+            // Applies type1 and then type2. Rotations add modulo 360 and two FlipX cancel out; after
+            // a flipped type1, the rotation of type2 turns the other way and is subtracted. For
             // example, Rotate90FlipNone combined with Rotate270FlipNone gives RotateNoneFlipNone,
-            // and RotateNoneFlipX combined with itself gives RotateNoneFlipNone. Only the eight
+            // and RotateNoneFlipX combined with Rotate90FlipNone gives Rotate270FlipX. Only the eight
             // values named in the cases are accepted, so any alias value throws.
             switch (type1)
             {
@@ -161,13 +161,13 @@ namespace GalvoNor.Drawing
                     switch (type2)
                     {
                         case RotateFlipType.RotateNoneFlipNone: return RotateFlipType.RotateNoneFlipX;
-                        case RotateFlipType.Rotate90FlipNone: return RotateFlipType.Rotate90FlipX;
+                        case RotateFlipType.Rotate90FlipNone: return RotateFlipType.Rotate270FlipX;
                         case RotateFlipType.Rotate180FlipNone: return RotateFlipType.Rotate180FlipX;
-                        case RotateFlipType.Rotate270FlipNone: return RotateFlipType.Rotate270FlipX;
+                        case RotateFlipType.Rotate270FlipNone: return RotateFlipType.Rotate90FlipX;
                         case RotateFlipType.RotateNoneFlipX: return RotateFlipType.RotateNoneFlipNone;
-                        case RotateFlipType.Rotate90FlipX: return RotateFlipType.Rotate90FlipNone;
+                        case RotateFlipType.Rotate90FlipX: return RotateFlipType.Rotate270FlipNone;
                         case RotateFlipType.Rotate180FlipX: return RotateFlipType.Rotate180FlipNone;
-                        case RotateFlipType.Rotate270FlipX: return RotateFlipType.Rotate270FlipNone;
+                        case RotateFlipType.Rotate270FlipX: return RotateFlipType.Rotate90FlipNone;
                         default: throw new InvalidEnumArgumentException(
                             "type2", (int)type2, typeof(RotateFlipType));
                     }
@@ -175,13 +175,13 @@ namespace GalvoNor.Drawing
                     switch (type2)
                     {
                         case RotateFlipType.RotateNoneFlipNone: return RotateFlipType.Rotate90FlipX;
-                        case RotateFlipType.Rotate90FlipNone: return RotateFlipType.Rotate180FlipX;
+                        case RotateFlipType.Rotate90FlipNone: return RotateFlipType.RotateNoneFlipX;
                         case RotateFlipType.Rotate180FlipNone: return RotateFlipType.Rotate270FlipX;
-                        case RotateFlipType.Rotate270FlipNone: return RotateFlipType.RotateNoneFlipX;
+                        case RotateFlipType.Rotate270FlipNone: return RotateFlipType.Rotate180FlipX;
                         case RotateFlipType.RotateNoneFlipX: return RotateFlipType.Rotate90FlipNone;
-                        case RotateFlipType.Rotate90FlipX: return RotateFlipType.Rotate180FlipNone;
+                        case RotateFlipType.Rotate90FlipX: return RotateFlipType.RotateNoneFlipNone;
                         case RotateFlipType.Rotate180FlipX: return RotateFlipType.Rotate270FlipNone;
-                        case RotateFlipType.Rotate270FlipX: return RotateFlipType.RotateNoneFlipNone;
+                        case RotateFlipType.Rotate270FlipX: return RotateFlipType.Rotate180FlipNone;
                         default: throw new InvalidEnumArgumentException(
                             "type2", (int)type2, typeof(RotateFlipType));
                     }
@@ -189,13 +189,13 @@ namespace GalvoNor.Drawing
                     switch (type2)
                     {
                         case RotateFlipType.RotateNoneFlipNone: return RotateFlipType.Rotate180FlipX;
-                        case RotateFlipType.Rotate90FlipNone: return RotateFlipType.Rotate270FlipX;
+                        case RotateFlipType.Rotate90FlipNone: return RotateFlipType.Rotate90FlipX;
                         case RotateFlipType.Rotate180FlipNone: return RotateFlipType.RotateNoneFlipX;
-                        case RotateFlipType.Rotate270FlipNone: return RotateFlipType.Rotate90FlipX;
+                        case RotateFlipType.Rotate270FlipNone: return RotateFlipType.Rotate270FlipX;
                         case RotateFlipType.RotateNoneFlipX: return RotateFlipType.Rotate180FlipNone;
-                        case RotateFlipType.Rotate90FlipX: return RotateFlipType.Rotate270FlipNone;
+                        case RotateFlipType.Rotate90FlipX: return RotateFlipType.Rotate90FlipNone;
                         case RotateFlipType.Rotate180FlipX: return RotateFlipType.RotateNoneFlipNone;
-                        case RotateFlipType.Rotate270FlipX: return RotateFlipType.Rotate90FlipNone;
+                        case RotateFlipType.Rotate270FlipX: return RotateFlipType.Rotate270FlipNone;
                         default: throw new InvalidEnumArgumentException(
                             "type2", (int)type2, typeof(RotateFlipType));
                     }
@@ -203,13 +203,13 @@ namespace GalvoNor.Drawing
                     switch (type2)
                     {
                         case RotateFlipType.RotateNoneFlipNone: return RotateFlipType.Rotate270FlipX;
-                        case RotateFlipType.Rotate90FlipNone: return RotateFlipType.RotateNoneFlipX;
+                        case RotateFlipType.Rotate90FlipNone: return RotateFlipType.Rotate180FlipX;
                         case RotateFlipType.Rotate180FlipNone: return RotateFlipType.Rotate90FlipX;
-                        case RotateFlipType.Rotate270FlipNone: return RotateFlipType.Rotate180FlipX;
+                        case RotateFlipType.Rotate270FlipNone: return RotateFlipType.RotateNoneFlipX;
                         case RotateFlipType.RotateNoneFlipX: return RotateFlipType.Rotate270FlipNone;
-                        case RotateFlipType.Rotate90FlipX: return RotateFlipType.RotateNoneFlipNone;
+                        case RotateFlipType.Rotate90FlipX: return RotateFlipType.Rotate180FlipNone;
                         case RotateFlipType.Rotate180FlipX: return RotateFlipType.Rotate90FlipNone;
-                        case RotateFlipType.Rotate270FlipX: return RotateFlipType.Rotate180FlipNone;
+                        case RotateFlipType.Rotate270FlipX: return RotateFlipType.RotateNoneFlipNone;
                         default: throw new InvalidEnumArgumentException(
                             "type2", (int)type2, typeof(RotateFlipType));
                     }
