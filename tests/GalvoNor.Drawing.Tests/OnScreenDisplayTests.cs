@@ -37,6 +37,16 @@ namespace GalvoNor.Drawing.Tests
             }
         }
 
+        private sealed class SliderLabel : Slider
+        {
+            public SliderLabel() : base(SystemFonts.DefaultFont) { }
+
+            public string For(float value)
+            {
+                return GetStringValue(value);
+            }
+        }
+
         private readonly OnScreenDisplay display = new OnScreenDisplay();
         private readonly Font font = new Font(FontFamily.GenericSansSerif, 40, GraphicsUnit.Pixel);
         private int updates;
@@ -213,6 +223,9 @@ namespace GalvoNor.Drawing.Tests
                 Assert.Equal("7.9x", label.For(7.94f));
                 Assert.Equal("8x", label.For(8));
                 Assert.Equal("12x", label.For(12.4f));
+
+                var slider = new SliderLabel { Min = 10, Max = 20 };
+                Assert.Equal("50%", slider.For(15));
             }
             finally
             {

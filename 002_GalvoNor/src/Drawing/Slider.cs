@@ -129,7 +129,7 @@ namespace GalvoNor.Drawing
     /// <returns>A <see cref="String"/> containing the value.</returns>
     protected virtual string GetStringValue(Single val)
     {
-      Single value = (Single)Math.Round(100 * (Min + val) / (Max - Min));
+      Single value = (Single)Math.Round(100 * (val - Min) / (Max - Min));
 
       return String.Format(CultureInfo.CurrentCulture, "{0}%", value);
     }
