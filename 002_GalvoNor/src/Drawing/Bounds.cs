@@ -13,9 +13,9 @@ namespace GalvoNor.Drawing
         /// </summary>
         public static Rectangle MinRectangle
         {
-            // A seed for ExpandBounds. Its X and Y lose every Min comparison, so the first element
-            // sets the left and top edges.
-            get { return new Rectangle(
+            // A seed for ExpandBounds. Its X and Y lose every Min comparison and its Right and
+            // Bottom every Max comparison, so the first element sets all four edges.
+            get { return Rectangle.FromLTRB(
                 Int32.MaxValue, Int32.MaxValue,
                 Int32.MinValue, Int32.MinValue); }
         }

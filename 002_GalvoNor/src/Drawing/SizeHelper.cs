@@ -11,7 +11,8 @@ namespace GalvoNor.Drawing
         /// </summary>
         public static Size MinSize
         {
-            get { return new Size(Int32.MinValue, Int32.MinValue); }
+            // Its area is Int32.MinValue, below that of any other size.
+            get { return new Size(Int32.MinValue, 1); }
         }
 
         /// <summary>
