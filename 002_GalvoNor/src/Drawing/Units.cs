@@ -5,13 +5,12 @@ namespace GalvoNor.Drawing {
 	// Conversion between units, like thou and mm.
 	public static class Units {
 		/// <summary>
-		/// The name says metres, but 0.0254 is inches per millimetre divided by a thousand, so
-		/// multiplying thou gives millimetres: 8500 thou is 216 mm.
+		/// A thou is a thousandth of an inch, 0.0254 mm, so 8500 thou is 216 mm.
 		/// </summary>
-		private const float MetersPerInch = 0.0254f;
+		private const float MillimetersPerThou = 0.0254f;
 
 		public static int ThouToMm(int thou) {
-			return (int)Math.Round(thou * MetersPerInch);
+			return (int)Math.Round(thou * MillimetersPerThou);
 		}
 		
 		public static Size ThouToMm(Size thou) {
@@ -20,11 +19,11 @@ namespace GalvoNor.Drawing {
 
 		public static int MmToThou(int mm) {
 			// 210 mm becomes 8268 thou after rounding.
-			return (int)Math.Round(mm / MetersPerInch);
+			return (int)Math.Round(mm / MillimetersPerThou);
 		}
 		
-		public static Size MmToThou(Size thou) {
-			return new Size(MmToThou(thou.Width), MmToThou(thou.Height));
+		public static Size MmToThou(Size mm) {
+			return new Size(MmToThou(mm.Width), MmToThou(mm.Height));
 		}
 	}
 }
