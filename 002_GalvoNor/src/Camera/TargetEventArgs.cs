@@ -19,7 +19,6 @@ namespace GalvoNor.Camera
         /// </summary>
         public TargetEventArgs(CameraTarget target)
         {
-            // The target is stored as given, with no null check.
             Target = target;
         }
 

@@ -362,16 +362,16 @@ namespace GalvoNor.Controls
 
         public void DrawGuide(GraphicsArgs args, Size imgSize, Rectangle dest, Rectangle src)
         {
-            float pixelsPerCm;
+            float visiblePercent;
             if (Guide.Horizontal)
             {
 				// A horizontal guide scales with the vertical magnification. If a source height of
-				// 240 fills 480 image pixels, the scale passed is 50.
-				pixelsPerCm = 100.0f * src.Height / imgSize.Height;
+				// 240 fills 480 image pixels, the visible percent passed is 50.
+				visiblePercent = 100.0f * src.Height / imgSize.Height;
 			} else {
-				pixelsPerCm = 100.0f * src.Width / imgSize.Width;
+				visiblePercent = 100.0f * src.Width / imgSize.Width;
 			}
-			Guide.Draw(args, dest, pixelsPerCm);
+			Guide.Draw(args, dest, visiblePercent);
         }
 
 

@@ -155,22 +155,22 @@ namespace GalvoNor.Drawing
             // does not give is produced. The point is transformed first, because the Graphics
             // cannot be used while its HDC is out.
             Point point = Transform(g, p);
-            IntPtr memDC = g.GetHdc();
-            IntPtr fontHandle = UnsafeNativeMethods.SelectObject(
-                memDC, font.ToHfont());
+            IntPtr hDC = g.GetHdc();
+            IntPtr oldFont = UnsafeNativeMethods.SelectObject(
+                hDC, font.ToHfont());
 
             try
             {
-                TextOut(memDC, point, text);
+                TextOut(hDC, point, text);
             }
             finally
             {
                 // Restores the previous font. The handle this returns is the one created by
                 // ToHfont, and it is deleted here.
                 UnsafeNativeMethods.DeleteObject(
-                    UnsafeNativeMethods.SelectObject(memDC, fontHandle));
+                    UnsafeNativeMethods.SelectObject(hDC, oldFont));
 
-                g.ReleaseHdc(memDC);
+                g.ReleaseHdc(hDC);
             }
         }
 
