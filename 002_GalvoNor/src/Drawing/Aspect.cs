@@ -5,7 +5,7 @@ namespace GalvoNor.Drawing {
 	public static class Aspect {
 		
 		public static float GetRatio(this Size size) {
-			return (float)size.Width / (float)size.Height;
+			return (float)size.Width / size.Height;
 		}
 		
 		public static Rectangle GetLargestDestinationRectangle(Size img, Size dest) {
@@ -34,12 +34,10 @@ namespace GalvoNor.Drawing {
 			float ratio = Aspect.GetRatio(dest) / Aspect.GetRatio(src.Size);
 			if (ratio < 1) {
 				// It's too narrow, Captain!
-				int width = (int)Math.Round((float)src.Width * ratio);
-				src.Width = width;
+				src.Width = (int)Math.Round(src.Width * ratio);
 			} else if (ratio > 1) {
 				// Too flat!
-				int height = (int)Math.Round(((float)src.Height) / ratio);
-				src.Height = height;
+				src.Height = (int)Math.Round(src.Height / ratio);
 			}
 			return src;
 		}

@@ -89,11 +89,9 @@ namespace GalvoNor.Drawing
         public static Point GetCenter(this Rectangle rect)
         {
             // Integer division truncates. For example, X=0 and Width=5 give a center at 2.
-            var center = new Point(
+            return new Point(
                 rect.X + rect.Width / 2,
                 rect.Y + rect.Height / 2);
-
-            return center;
         }
 
         /// <summary>
@@ -104,11 +102,9 @@ namespace GalvoNor.Drawing
         /// </param>
         public static PointF GetCenter(this RectangleF rect)
         {
-            var center = new PointF(
+            return new PointF(
                 rect.X + rect.Width / 2,
                 rect.Y + rect.Height / 2);
-
-            return center;
         }
 
         /// <summary>
@@ -143,37 +139,26 @@ namespace GalvoNor.Drawing
             int yDiff = p1.Y - p2.Y;
             // The result is rounded to the nearest integer. For example, a difference of (3,4)
             // gives 5, and (1,1) gives 1.
-            int diff =
-                (int)Math.Round(
+            return (int)Math.Round(
                 Math.Sqrt(xDiff * xDiff + yDiff * yDiff));
-
-            return diff;
         }
 
         public static int GetDistance(this Size size)
         {
-            int diff =
-                (int)Math.Round(
+            return (int)Math.Round(
                 Math.Sqrt(size.Width * size.Width + size.Height * size.Height));
-
-            return diff;
         }
 
         public static float GetDistance(this PointF p1, PointF p2)
         {
             float xDiff = p1.X - p2.X;
             float yDiff = p1.Y - p2.Y;
-            float diff = (float)Math.Sqrt(xDiff * xDiff + yDiff * yDiff);
-
-            return diff;
+            return (float)Math.Sqrt(xDiff * xDiff + yDiff * yDiff);
         }
 
         public static float GetDistance(this SizeF size)
         {
-            float diff =
-                (float)Math.Sqrt(size.Width * size.Width + size.Height * size.Height);
-
-            return diff;
+            return (float)Math.Sqrt(size.Width * size.Width + size.Height * size.Height);
         }
 
         /// <summary>
@@ -186,8 +171,7 @@ namespace GalvoNor.Drawing
             this Rectangle rect, Point point)
         {
             Point center = GetCenter(rect);
-            int diff = GetDistance(center, point);
-            return diff;
+            return GetDistance(center, point);
         }
 
         /// <summary>
@@ -200,8 +184,7 @@ namespace GalvoNor.Drawing
             this RectangleF rect, PointF point)
         {
             PointF center = GetCenter(rect);
-            float diff = GetDistance(center, point);
-            return diff;
+            return GetDistance(center, point);
         }
 
         public static float GetDistanceFromEdge(
@@ -224,8 +207,7 @@ namespace GalvoNor.Drawing
             else
                 nearest.Y = rect.Bottom;
 
-            float diff = GetDistance(nearest, point);
-            return diff;
+            return GetDistance(nearest, point);
         }
 
         /// <summary>

@@ -51,13 +51,12 @@ namespace GalvoNor.Drawing
             /// [Icon, Icon]    |
             ///         `-------`
 
-            Rectangle iconRect = new Rectangle(
+            return new Rectangle(
                 dest.Width - scrollBarWidth - (OnScreenDisplay.IconSize.Width + OnScreenDisplay.Padding) * count,
                 dest.Height - OnScreenDisplay.IconSize.Height - OnScreenDisplay.Padding - scrollBarWidth,
                 OnScreenDisplay.IconSize.Width,
                 OnScreenDisplay.IconSize.Height
                 );
-            return iconRect;
         }
 
         private ICollection<Image> images;

@@ -146,8 +146,7 @@ namespace GalvoNor.Drawing
 
       using (MemoryStream stream = new MemoryStream(buffer))
       {
-        Metafile result = new Metafile(stream);
-        return result;
+        return new Metafile(stream);
       }
     }
 
