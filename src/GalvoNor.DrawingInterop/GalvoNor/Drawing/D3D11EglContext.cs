@@ -30,8 +30,7 @@ namespace GalvoNor.Drawing
             get
             {
                 // Returns null after disposal because DisposeCore clears the surface pointer.
-                nint intPtr = new IntPtr(eglSurface);
-                nint result = intPtr;
+                nint result = new IntPtr(eglSurface);
                 GC.KeepAlive(this);
                 return result;
             }
@@ -61,8 +60,7 @@ namespace GalvoNor.Drawing
 		{
 			// The display handle sits at offset 0 of the native state, the same slot the surface
 			// uses.
-			nint intPtr = new IntPtr(*(long*)d);
-			nint result = intPtr;
+			nint result = new IntPtr(*(long*)d);
 			GC.KeepAlive(this);
 			return result;
 		}

@@ -13,7 +13,7 @@ namespace GalvoNor.Drawing
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool HasHardwareDevice()
         {
-            return Module1.dvp();
+            return Module1.DecoderSessionHasHardwareDevice();
         }
 
         private unsafe void DisposeCore()
@@ -23,7 +23,7 @@ namespace GalvoNor.Drawing
             NativeD3D11DecoderSession* d3D11DecoderSession = this.session;
             if (d3D11DecoderSession != null)
             {
-                Module1.dvr(d3D11DecoderSession);
+                Module1.DestroyDecoderSession(d3D11DecoderSession);
                 // The 200 passed with the delete is the byte size of the native session object,
                 // which must match the size it was allocated with.
                 Module1.delete(d3D11DecoderSession, 200uL);
@@ -37,7 +37,7 @@ namespace GalvoNor.Drawing
         {
             // GC.KeepAlive keeps this wrapper reachable until the native call returns, so a
             // finalizer cannot free the session pointer mid-call.
-            bool result = Module1.dvn(this.session);
+            bool result = Module1.DecoderSessionIsInitialized(this.session);
             GC.KeepAlive(this);
             return result;
         }
@@ -45,11 +45,11 @@ namespace GalvoNor.Drawing
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool HasFreeSurfaces()
         {
-            int num = Module1.dvt(this.session);
+            int index = Module1.DecoderSessionGetFreeSurfaceIndex(this.session);
             GC.KeepAlive(this);
-            // A negative count from the native side means no surface is free; zero still counts as
-            // available.
-            return num >= 0;
+            // A negative index from the native side means no surface is free; index zero is a free
+            // surface.
+            return index >= 0;
         }
 
         public unsafe nint Decode(nint data, int length)
